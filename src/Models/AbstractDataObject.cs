@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Text.Json.Serialization;
 using com.specidev.NetStandardLib.IocUtils.Attributes;
-using com.specidev.NetStandardLib.IocUtils.DAL;
 using com.specidev.NetStandardLib.IocUtils.Data.Interfaces;
 using Dravotra.PortailSoPlanning.Core.Attributes.Parameters;
 using Nabu.Data.Models;
