@@ -46,9 +46,13 @@ namespace Dravotra.PortailSoPlanning.Example
 
             Console.WriteLine();
             Console.WriteLine("Parameter screens:");
-            foreach (var type in typeof(AbstractDataObject).Assembly.GetTypes().Where(t => t.GetCustomAttribute<ParametersAttribute>() != null))
+            foreach (var type in typeof(AbstractDataObject).Assembly.GetTypes())
             {
                 var parameters = type.GetCustomAttribute<ParametersAttribute>();
+                if (parameters == null)
+                {
+                    continue;
+                }
                 var tools = string.Join(", ", parameters.DravotraTools.Select(t => t.GetAttribute<DescriptionAttribute>().Description));
                 var categories = string.Join(", ", type.GetCustomAttributes<CategorieAttribute>().Select(c => c.Affichage));
                 Console.WriteLine($"{parameters.DisplayName} [{parameters.Identifiant}]: outil {tools}, catégorie {categories}");
