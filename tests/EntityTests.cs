@@ -1,4 +1,5 @@
 using System;
+using Dravotra.PortailSoPlanning.Core.Models;
 using Dravotra.PortailSoPlanning.Core.Models.Entities;
 using Xunit;
 
@@ -65,6 +66,29 @@ namespace Dravotra.PortailSoPlanning.Core.Tests
             };
 
             Assert.True(task.Equals(copy));
+        }
+
+        // A lazy-loading proxy with a property of its own.
+        private class ClientProxy : Client
+        {
+            public string Interceptor { get; set; }
+        }
+
+        [Fact]
+        public void SubclassArgumentIsEqualOnOverridesAndUnequalWithItsOwnProperty()
+        {
+            var client = NewClient();
+            var proxy = new ClientProxy
+            {
+                Id = client.Id, Creation = client.Creation, Update = client.Update, Name = client.Name, Code = client.Code, Createur = client.Createur
+            };
+
+            var service = new Service { Name = "Paris" };
+            var baseCopy = new AbstractDataObject { Id = service.Id, Creation = service.Creation, Update = service.Update, Name = "Paris" };
+
+            Assert.False(client.Equals(proxy));
+            Assert.True(proxy.Equals(client));
+            Assert.True(baseCopy.Equals(service));
         }
 
         [Fact]

@@ -57,10 +57,18 @@ namespace Dravotra.PortailSoPlanning.Core.Models
 
             // Properties of the argument's type are read from both objects. Navigation properties
             // typed as entities are skipped, which avoids walking cycles between related entities.
+            // A property that this object's type lacks makes the two unequal; an override is read
+            // from this object through the declaration that it overrides.
             foreach (PropertyInfo property in obj.GetType().GetProperties().Where(p => !typeof(AbstractDataObject).IsAssignableFrom(p.PropertyType)))
             {
+                var thisGetter = property.GetMethod.GetBaseDefinition();
+                if (!thisGetter.DeclaringType.IsInstanceOfType(this))
+                {
+                    return false;
+                }
+
                 var objVal = property.GetValue(obj);
-                var thisVal = property.GetValue(this);
+                var thisVal = thisGetter.Invoke(this, null);
 
                 // A null on both sides counts as equal; a null on one side only does not.
                 if (objVal != null  ? !objVal.Equals(thisVal) : thisVal != null)
